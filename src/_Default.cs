@@ -13,15 +13,16 @@ namespace Selderex.Umb.Gallery.WebUi
     /// Default page with no server-side work; Page_Load is empty, so only the page markup is
     /// rendered.
     /// </summary>
-    public class _Default : System.Web.UI.Page
+    public partial class _Default : System.Web.UI.Page
     {
         protected void Page_Load(object sender, EventArgs e)
         {
             
         }
     }
-}
-public class _Default {
+
+    public partial class _Default {
     
-    protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
 }
