@@ -89,7 +89,7 @@ namespace Selderex.Umb.Gallery.WebUi.usercontrols.Selderex.Gallery
             hlImage.NavigateUrl = GetImageUrl(fileSource, false);
             hlImage.ToolTip = currentMedia.Text;
 
-            img.ImageUrl = GetImageUrl(fileSource, true); ;
+            img.ImageUrl = GetImageUrl(fileSource, true);
             img.AlternateText = currentMedia.Text;
         }
 
