@@ -20,9 +20,4 @@ namespace Selderex.Umb.Gallery.WebUi
             
         }
     }
-
-    public partial class _Default {
-    
-        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
-    }
 }

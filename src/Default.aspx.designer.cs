@@ -1,0 +1,7 @@
+namespace Selderex.Umb.Gallery.WebUi
+{
+    public partial class _Default {
+    
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}
