@@ -24,7 +24,7 @@ namespace Selderex.Umb.Gallery.WebUi.usercontrols.Selderex.Gallery
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            // A folderId of 0 means no folder is set, so the control renders nothing and adds no
+            // A folderId of 0 means no folder is set, so the control shows no images and adds no
             // scripts or styles.
             if (folderId == 0)
                 return;
