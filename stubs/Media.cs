@@ -1,6 +1,6 @@
 // Stand-in for Umbraco's media API, which no registry serves here: reads the media tree from
 // ~/App_Data/media.xml, nested media elements with id and text attributes and one attribute per
-// property.
+// property; getProperty gives null for a property the item lacks.
 using System.Linq;
 using System.Web.Hosting;
 using System.Xml.Linq;
@@ -34,7 +34,8 @@ namespace umbraco.cms.businesslogic.media
 
         public Property getProperty(string alias)
         {
-            return new Property { Value = (string)node.Attribute(alias) };
+            var value = (string)node.Attribute(alias);
+            return value == null ? null : new Property { Value = value };
         }
     }
 

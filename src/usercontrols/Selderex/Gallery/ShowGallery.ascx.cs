@@ -82,7 +82,14 @@ namespace Selderex.Umb.Gallery.WebUi.usercontrols.Selderex.Gallery
             var hlImage = (HyperLink)e.Item.FindControl("hlImage");
             var img = (Image)e.Item.FindControl("img");
 
-            string fileSource = currentMedia.getProperty("umbracoFile").Value.ToString();
+            // A subfolder or other item without a file has no image to show.
+            var file = currentMedia.getProperty("umbracoFile");
+            if (file == null)
+            {
+                e.Item.Visible = false;
+                return;
+            }
+            string fileSource = file.Value.ToString();
 
             // The link opens the larger image in the lightbox, while the inner img shows the
             // thumbnail.
