@@ -115,7 +115,7 @@ namespace Selderex.Umb.Gallery.WebUi.usercontrols.Selderex.Gallery
                 height = ThumbHeight;
             }
 
-            return string.Format("/umbraco/ImageGen.ashx?image={0}&width={1}&height={2}&constrain=true", imagePath, width, height);
+            return string.Format("/umbraco/ImageGen.ashx?image={0}&width={1}&height={2}&constrain=true", HttpUtility.UrlEncode(imagePath), width, height);
         }
     }
 }
